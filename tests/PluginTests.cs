@@ -35,5 +35,11 @@ namespace DotNetKicks.WLW.Plugin.Tests
         {
             Assert.Equal("<!--dotnetkickit-->", this.source.GeneratePublishHtml(this.content, null));
         }
+
+        [Fact]
+        public void SidebarSaysThereIsNothingToEdit()
+        {
+            Assert.Equal("Nothing to edit.", this.source.CreateEditor(null).Controls["labelNoProperties"].Text);
+        }
     }
 }
