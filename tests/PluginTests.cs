@@ -1,5 +1,8 @@
 namespace DotNetKicks.WLW.Plugin.Tests
 {
+    using System;
+    using System.Drawing;
+    using System.Reflection;
     using System.Windows.Forms;
     using WindowsLive.Writer.Api;
     using Xunit;
@@ -8,6 +11,13 @@ namespace DotNetKicks.WLW.Plugin.Tests
     {
         private readonly DotNetKicksContentSource source = new DotNetKicksContentSource();
         private readonly SmartContent content = new SmartContent();
+
+        [Fact]
+        public void ListingFindsTheImage()
+        {
+            Type type = typeof(DotNetKicksContentSource);
+            Assert.NotNull(new Bitmap(type, type.GetCustomAttribute<WriterPluginAttribute>().ImagePath));
+        }
 
         [Fact]
         public void InsertingStoresTheBadge()
@@ -20,8 +30,7 @@ namespace DotNetKicks.WLW.Plugin.Tests
         public void EditorHtmlShowsTheStoredBadge()
         {
             this.source.CreateContent(null, this.content);
-            string html = "<img src=\"" + this.content.Files.GetUri("KickIt.png") + "\" />";
-            Assert.Equal(html, this.source.GenerateEditorHtml(this.content, null));
+            Assert.Equal("<img src=\"" + this.content.Files.GetUri("KickIt.png") + "\" />", this.source.GenerateEditorHtml(this.content, null));
         }
 
         [Fact]

@@ -4,12 +4,6 @@ namespace DotNetKicks.WLW.Plugin.Properties
 
     internal static class Resources
     {
-        /// <summary>
-        /// The "Kick It" badge stored with every inserted content.
-        /// </summary>
-        internal static Bitmap KickItImage
-        {
-            get { return new Bitmap(typeof(Resources), "KickIt.png"); }
-        }
+        internal static Bitmap KickItImage => new Bitmap(typeof(Resources), "KickIt.png");
     }
 }

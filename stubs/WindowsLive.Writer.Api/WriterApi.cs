@@ -1,4 +1,4 @@
-// Stands in for the blog editor's plug-in API, which comes with the editor program and can't be had here.
+// Stand-in for the blog editor's plug-in API, which comes with the editor program.
 namespace WindowsLive.Writer.Api
 {
     using System;
@@ -17,10 +17,10 @@ namespace WindowsLive.Writer.Api
 
         public string Id { get; }
         public string Name { get; }
-        public string ImagePath { get; set; }
-        public string PublisherUrl { get; set; }
-        public string Description { get; set; }
-        public bool HasEditableOptions { get; set; }
+        public string ImagePath;
+        public string PublisherUrl;
+        public string Description;
+        public bool HasEditableOptions;
     }
 
     public class InsertableContentSourceAttribute : Attribute
@@ -64,20 +64,17 @@ namespace WindowsLive.Writer.Api
         SupportingFiles Files { get; }
     }
 
-    // The editor's content object.
     public class SmartContent : ISmartContent
     {
         public SupportingFiles Files { get; } = new SupportingFiles();
     }
 
-    // The files stored with one content, in a temp folder of its own.
     public class SupportingFiles
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
         public void AddImage(string fileName, Image image, ImageFormat imageFormat)
         {
-            Directory.CreateDirectory(this.folder);
             image.Save(this.GetUri(fileName).LocalPath, imageFormat);
         }
 
